@@ -80,7 +80,7 @@ namespace config {
 			this.PerformLayout();
 		}
 
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			try {
 				if (disposing) {
